@@ -1,0 +1,2 @@
+using var game = new PacMan.Game1();
+game.Run();
