@@ -97,6 +97,7 @@ namespace PACMAN
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(1154, 1065);
+            this.KeyPreview = true;
             this.Controls.Add(this.EnergyLBL);
             this.Controls.Add(this.LeftBTN);
             this.Controls.Add(this.RightBTN);
