@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using PACMAN;
 using Xunit;
@@ -43,6 +44,27 @@ namespace LevelGame.Tests
             form.Show();
             Application.DoEvents();
             return form;
+        }
+
+        [DllImport("libX11")]
+        static extern IntPtr XOpenDisplay(IntPtr name);
+
+        [DllImport("libX11")]
+        static extern int XSetInputFocus(IntPtr display, IntPtr window, int revertTo, IntPtr time);
+
+        [DllImport("libX11")]
+        static extern int XSync(IntPtr display, bool discard);
+
+        /// <summary>
+        /// Gives the form the X keyboard focus, as a window manager would on a click: without one
+        /// (Xvfb) no window has it and typed keys go nowhere.
+        /// </summary>
+        static void FocusOnScreen(Form1 form)
+        {
+            IntPtr display = XOpenDisplay(IntPtr.Zero);
+            XSetInputFocus(display, form.Handle, 1, IntPtr.Zero);
+            XSync(display, false);
+            Application.DoEvents();
         }
 
         static Control Find(Form1 form, string name)
@@ -86,7 +108,7 @@ namespace LevelGame.Tests
         {
             using (var form = ShowLevel(5, 5, 5))
             {
-                form.Activate();
+                FocusOnScreen(form);
                 Find(form, "RightBTN").Focus();
                 SendKeys.SendWait("d");
                 SendKeys.SendWait("s");
@@ -103,7 +125,7 @@ namespace LevelGame.Tests
             // Keys keep PACX in 1..Vyska and PACY in 1..Sirka.
             using (var form = ShowLevel(10, 1, 5))
             {
-                form.Activate();
+                FocusOnScreen(form);
                 SendKeys.SendWait("d");
                 SendKeys.SendWait("w");
                 Application.DoEvents();
