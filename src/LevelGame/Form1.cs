@@ -19,6 +19,7 @@ namespace PACMAN
         private String[,] Lokace;
         private int VelikostCtverce;
         bool ready = false;
+        bool won = false;
 
         public Form1()
         {
@@ -61,6 +62,7 @@ namespace PACMAN
                 {
                     lines.Add(SoubosRead.ReadLine());
                 }
+                SoubosRead.Close();
                 //vytvoření listu int
                 List<int> settings = new List<int>();
 
@@ -124,6 +126,7 @@ namespace PACMAN
                     }
                 }
                 ready = true;
+                won = false;
                 panel1.Refresh();
             }
             catch
@@ -157,13 +160,13 @@ namespace PACMAN
                     Font FontMaliNa = new Font("Arial", VelikostCtverce * fontSize, FontStyle.Bold);
 
                     //nasrotovani stredu
-                    for (int i = 1; i < Vyska; i++)
+                    for (int i = 1; i <= Vyska; i++)
                     {
                         // The row index i sets the horizontal pixel position and the column index
                         // j sets the vertical one. For example, i = 3 with 40 px tiles draws at x
                         // = 80.
                         int t = i - 1;
-                        for (int j = 1; j < Sirka; j++)
+                        for (int j = 1; j <= Sirka; j++)
                         {
                             int y = j - 1;
                             //rozhodovani typu podle prvního pismene zakodovaneho znaku
@@ -203,9 +206,17 @@ namespace PACMAN
                     //definice pacmana a cile
                     e.Graphics.DrawImage(pelletIMG, PACX * VelikostCtverce, PACY * VelikostCtverce, 1f * VelikostCtverce, 1f * VelikostCtverce);
                     e.Graphics.DrawImage(finishIMG, CILX * VelikostCtverce, CILY * VelikostCtverce, 1f * VelikostCtverce, 1f * VelikostCtverce);
+                    MuriIMG.Dispose();
+                    narokyIMG.Dispose();
+                    bombyIMG.Dispose();
+                    finishIMG.Dispose();
+                    pelletIMG.Dispose();
+                    FontMaliNa.Dispose();
+                    sf.Dispose();
                     //test na vysledok
-                    if (CILX == PACX && CILY == PACY)
+                    if (CILX == PACX && CILY == PACY && !won)
                     {
+                        won = true;
                         MessageBox.Show("Vyhrál jsi!");
                     }
 
@@ -222,7 +233,7 @@ namespace PACMAN
             if(e.KeyCode == Keys.A)
             {
                 
-                if (PACX != 1)
+                if (PACX > 1)
                 {
                     PACX -= 1;
                 }
@@ -230,7 +241,7 @@ namespace PACMAN
             else if(e.KeyCode == Keys.W)
             {
                 
-                if (PACY != 1)
+                if (PACY > 1)
                 {
                     PACY -= 1;
                 }
@@ -238,7 +249,7 @@ namespace PACMAN
             else if (e.KeyCode == Keys.D)
             {
                
-                if (PACX != Vyska)
+                if (PACX < Vyska)
                 {
                     PACX += 1;
                 }
@@ -246,7 +257,7 @@ namespace PACMAN
             else if (e.KeyCode == Keys.S)
             {
                
-                if (PACY != Sirka)
+                if (PACY < Sirka)
                 {
                     PACY += 1;
                 }
@@ -255,12 +266,12 @@ namespace PACMAN
         }
 
         /// <summary>
-        /// Button moves cost one energy each and are bounded to 0..Vyska-1 for PACX and 0..Sirka-1
-        /// for PACY.
+        /// Button moves cost one energy each, stop at zero energy and are bounded to 0..Vyska-1 for
+        /// PACX and 0..Sirka-1 for PACY.
         /// </summary>
         private void MoveRight()
         {
-            if (PACX != Vyska - 1)
+            if (PACX < Vyska - 1 && PACE > 0)
             {
                 PACX += 1;
                 // Refresh paints at once, so a win message appears before energy is reduced and
@@ -272,7 +283,7 @@ namespace PACMAN
         }
         private void MoveLeft()
         {
-            if (PACX != 0)
+            if (PACX > 0 && PACE > 0)
             {
                 PACX -= 1;
                 panel1.Refresh();
@@ -282,7 +293,7 @@ namespace PACMAN
         }
         private void MoveUp()
         {
-            if (PACY != 0)
+            if (PACY > 0 && PACE > 0)
             {
                 PACY -= 1;
                 panel1.Refresh();
@@ -292,7 +303,7 @@ namespace PACMAN
         }
         private void MoveDown()
         {
-            if (PACY != Sirka - 1)
+            if (PACY < Sirka - 1 && PACE > 0)
             {
                 PACY += 1;
                 panel1.Refresh();

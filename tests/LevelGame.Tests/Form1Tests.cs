@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.InteropServices;
@@ -134,28 +135,46 @@ namespace LevelGame.Tests
         }
 
         [Fact]
-        public void ReachingTheFinishShowsTheWinMessage()
+        public void ReachingTheFinishShowsTheWinMessageOnce()
         {
             var shown = new List<string>();
             using (var form = ShowLevel(2, 2, 5, 3, 2))
             using (var timer = new Timer { Interval = 200 })
             {
                 // The message box is a form of its own: read its text and close it. Form1 checks for
-                // the win while painting, and on X11 the panel repaints when the box closes, so the
-                // player is first taken off the finish.
+                // the win while painting, and on X11 the panel repaints when the box closes.
                 timer.Tick += (sender, args) =>
                 {
-                    Set(form, "PACX", 0);
                     foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f != form).ToList())
                     {
                         shown.AddRange(open.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic).Where(f => f.FieldType == typeof(string)).Select(f => (string)f.GetValue(open)));
+                        // Should the message come back, take the player off the finish so the test ends.
+                        if (shown.Count(text => text == "Vyhrál jsi!") > 1)
+                            Set(form, "PACX", 0);
                         open.Close();
                     }
                 };
                 timer.Start();
                 Click(form, "RightBTN");
+                Find(form, "panel1").Refresh();
+                Application.DoEvents();
             }
-            Assert.Contains("Vyhrál jsi!", shown);
+            Assert.Equal(1, shown.Count(text => text == "Vyhrál jsi!"));
+        }
+
+        [Fact]
+        public void TheLastRowAndColumnOfTheLevelAreDrawn()
+        {
+            using (var form = ShowLevel(2, 2, 5, 5, 5))
+            using (var wall = new Bitmap("wall32.png"))
+            using (var drawn = new Bitmap(1000, 1000))
+            {
+                var cells = (string[,])typeof(Form1).GetField("Lokace", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+                cells[10, 10] = "Z";
+                Find(form, "panel1").DrawToBitmap(drawn, new Rectangle(0, 0, 1000, 1000));
+                // Cell [10, 10] of a 10 by 10 level is drawn at 900, 900 with 100 px tiles.
+                Assert.Equal(wall.GetPixel(16, 16), drawn.GetPixel(950, 950));
+            }
         }
     }
 }
