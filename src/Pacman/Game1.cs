@@ -427,8 +427,8 @@ public class Game1 : Game
             if (ghostsEvading)
             {
                 evadeTimer += gameTime.ElapsedGameTime.TotalMilliseconds;
-                // Ghosts flee for 10000 ms of game time counted from when ghostsEvading became
-                // true. After that every ghost, including eaten ones, returns to state 0.
+                // Ghosts flee for 10000 ms of game time counted from the last big pellet eaten.
+                // After that every ghost, including eaten ones, returns to state 0.
                 if (evadeTimer >= 10000)
                 {
                     evadeTimer = 0;
@@ -689,9 +689,11 @@ public class Game1 : Game
             foreach (var ghost in activeGhosts)
             {
                 // Every ghost is put into the evading state, eaten ones included, and
-                // ghostsEvading starts the timer that Update counts up.
+                // ghostsEvading starts the timer that Update counts up, from zero again on each
+                // big pellet.
                 ghost.SwitchState(1);
             }
+            evadeTimer = 0;
             ghostsEvading = true;
         }
     }

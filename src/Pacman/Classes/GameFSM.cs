@@ -25,7 +25,6 @@ namespace PacMan.Classes
         /// </summary>
         public void SwitchState(int stateIndex)
         {
-            _currentState = null;
             _currentState = _states[stateIndex];
         }
 
