@@ -57,7 +57,8 @@ namespace Pacman.Tests
             Assert.All(game.Ghosts, ghost => Assert.True(ghost.GetFSM().GetState() is Chasing or ChasingCutoff));
             Assert.Equal("blinky", blinky.GetSprite().Name);
         }
-            /// <summary>A ghost of its own on Game1's grid, chasing (or cutting off) the player at playerTile.</summary>
+
+        /// <summary>A ghost of its own on Game1's grid, chasing (or cutting off) the player at playerTile.</summary>
         static Ghost GhostAt(GameDriver game, Point tile, Point playerTile, Vector2 playerDir, GhostState chase)
         {
             var player = new Player(game.Field<Texture2D>("playerSpriteRight"), 64);
