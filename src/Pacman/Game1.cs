@@ -36,7 +36,7 @@ public class Game1 : Game
     private SoundEffect sirenSound;
     private SoundEffect eatGhostSound;
 
-    Dictionary<int, (Texture2D texture, bool canMoveUp, bool canMoveDown, bool canMoveLeft)> tileDefinitions;
+    Dictionary<int, (Texture2D texture, bool walkable, bool smallPellet, bool bigPellet)> tileDefinitions;
 
     private Texture2D playerSpriteRight;
     private Texture2D playerSpriteLeft;
@@ -546,7 +546,7 @@ public class Game1 : Game
 
                 Vector2 pos = new Vector2(x * tileSize, y * tileSize);
                 Rectangle bounds = new Rectangle((int)pos.X, (int)pos.Y, tileSize, tileSize);
-                grid[x, y] = new Tile(def.texture, def.canMoveUp, def.canMoveDown, def.canMoveLeft, pos, bounds);
+                grid[x, y] = new Tile(def.texture, def.walkable, def.smallPellet, def.bigPellet, pos, bounds);
             }
         }
     }
@@ -665,9 +665,9 @@ public class Game1 : Game
             // The pellet tile is replaced with a fresh blank tile at the same position. This is
             // what stops the pellet from being scored again on later frames.
             grid[tileX, tileY] = new Tile(blankDef.texture,
-                                            blankDef.canMoveUp, 
-                                            blankDef.canMoveDown, 
-                                            blankDef.canMoveLeft, 
+                                            blankDef.walkable, 
+                                            blankDef.smallPellet, 
+                                            blankDef.bigPellet, 
                                             newPos, 
                                             newBounds);
             
@@ -680,9 +680,9 @@ public class Game1 : Game
             Vector2 newPos = new Vector2(tileX * tileSize, tileY * tileSize);
             Rectangle newBounds = new Rectangle((int)newPos.X, (int)newPos.Y, tileSize, tileSize);
             grid[tileX, tileY] = new Tile(blankDef.texture,
-                                            blankDef.canMoveUp, 
-                                            blankDef.canMoveDown, 
-                                            blankDef.canMoveLeft, 
+                                            blankDef.walkable, 
+                                            blankDef.smallPellet, 
+                                            blankDef.bigPellet, 
                                             newPos, 
                                             newBounds);
             sirenSound.Play();
