@@ -24,7 +24,7 @@ namespace PACMAN
         {
             InitializeComponent();
         }
-        private void ChybaJSON()
+        private void ChybaTXT()
         {
             MessageBox.Show("Chyba v souboru TXT");
             this.Close();
@@ -96,7 +96,7 @@ namespace PACMAN
                 {
                     // Tiles are square and sized from the longer side so the whole grid fits the
                     // 1000 px panel. For example, Sirka 20 and Vyska 25 give 1000 / 25 = 40 px. A
-                    // zero side throws and ends in ChybaJSON.
+                    // zero side throws and ends in ChybaTXT.
                     VelikostCtverce = 1000 / Vyska;
                 }
                 else
@@ -131,7 +131,7 @@ namespace PACMAN
             catch
             {
                 // Any load error shows a message and closes the whole form, not just the level.
-                ChybaJSON();
+                ChybaTXT();
             }
 
         }
