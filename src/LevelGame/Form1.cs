@@ -53,15 +53,15 @@ namespace PACMAN
                 }
 
                 //vytvoří nový dokument z cesty
-                StreamReader SoubosRead = new StreamReader(myStream);
+                StreamReader SouborRead = new StreamReader(myStream);
 
                 //nacte ze souboru do listu
                 List<string> lines = new List<string>();
-                while (!SoubosRead.EndOfStream)
+                while (!SouborRead.EndOfStream)
                 {
-                    lines.Add(SoubosRead.ReadLine());
+                    lines.Add(SouborRead.ReadLine());
                 }
-                SoubosRead.Close();
+                SouborRead.Close();
                 //vytvoření listu int
                 List<int> settings = new List<int>();
 
