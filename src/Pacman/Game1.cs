@@ -145,10 +145,10 @@ public class Game1 : Game
         Texture2D horizontalWall = Content.Load<Texture2D>("Maze-2");
         Texture2D wallBorderTile = Content.Load<Texture2D>("Maze-8");
         Texture2D wallBorderTile_one = Content.Load<Texture2D>("Maze-9");
-        Texture2D topLeftInnerConner = Content.Load<Texture2D>("Maze-6");
-        Texture2D topRightInnerConner = Content.Load<Texture2D>("Maze-7");
+        Texture2D topLeftInnerCorner = Content.Load<Texture2D>("Maze-6");
+        Texture2D topRightInnerCorner = Content.Load<Texture2D>("Maze-7");
         Texture2D bottomLeftOuterCorner = Content.Load<Texture2D>("Maze-22");
-        Texture2D bottomRighttOuterCorner = Content.Load<Texture2D>("Maze-23");
+        Texture2D bottomRightOuterCorner = Content.Load<Texture2D>("Maze-23");
         Texture2D topLeftOuterCorner = Content.Load<Texture2D>("Maze-26");
         Texture2D topRightOuterCorner = Content.Load<Texture2D>("Maze-27");
         Texture2D horizontalBottom = Content.Load<Texture2D>("Maze-18"); 
@@ -193,13 +193,13 @@ public class Game1 : Game
             { 13, (verticalTopRightCorner, false, false, false) },
             { 14, (smallIntersection, false, false, false) },
             { 15, (bottomLeftOuterCorner, false, false, false) },
-            { 16, (bottomRighttOuterCorner, false, false, false) },
+            { 16, (bottomRightOuterCorner, false, false, false) },
             { 17, (topLeftOuterCorner, false, false, false) },
             { 18, (topRightOuterCorner, false, false, false) },
             { 19, (wallBorderTile, false, false, false) },
             { 20, (wallBorderTile_one, false, false, false) },
-            { 21, (topLeftInnerConner, false, false, false) },
-            { 22, (topRightInnerConner, false, false, false) },
+            { 21, (topLeftInnerCorner, false, false, false) },
+            { 22, (topRightInnerCorner, false, false, false) },
             { 23, (verticalDoorTop, false, false, false) },
             { 24, (verticalDoorMiddle, false, false, false) },
             { 25, (horizontalBottom, false, false, false) },
