@@ -297,7 +297,7 @@ public class Game1 : Game
                 }
             }
 
-            // Update Player with with input
+            // Update Player with input
             if (kstate.IsKeyDown(Keys.A) || gstate.IsButtonDown(Buttons.LeftThumbstickLeft))
                 desiredDir = new Vector2(-1, 0);
             else if (kstate.IsKeyDown(Keys.D) || gstate.IsButtonDown(Buttons.LeftThumbstickRight))
