@@ -91,7 +91,7 @@ namespace Snake
             }
         }
 
-        #region Keyboard Updatate
+        #region Keyboard Update
 
         /// <summary>
         /// Returns the text typed by keys that are down now but were up in the last snapshot. A
@@ -424,7 +424,7 @@ namespace Snake
         }
         #endregion
 
-        #region Mouse Updatate
+        #region Mouse Update
         /// <summary>
         /// Left selects the left button, and false selects the right. True only on the step the
         /// button goes from released to pressed.
